@@ -8,8 +8,8 @@ namespace objects.objects
     [Serializable]
     public enum Buildup
     {
-        RO = 0x0,
-        R2O3 = 0x1,
+        RO = 0,
+        R2O3 = 1,
         none
     }
     [Serializable]
